@@ -11,6 +11,9 @@ using edicconf7 = Calrito.EDIC.ConfigIF.edicconf7;
 
 namespace Calrito.EDIC.ConfigMan
 {
+    // The namespace Calrito.EDIC hides the class EDIC from the file's using directives.
+    using EDIC = Calrito.EDIC.ConfigData.EDIC;
+
     public class DataController : IDisposable
     {
         #region Members
