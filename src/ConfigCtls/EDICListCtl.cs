@@ -26,6 +26,10 @@ namespace Calrito.EDIC.ConfigCtls
 
     protected TreeView edicTree_ = new TreeView();
     protected FlowLayoutPanel buttonPan_ = new FlowLayoutPanel();
+    // A click on the selected node begins its renaming only when no second click follows, so
+    // that a double click configures the device.
+    protected Timer labelEditTimer_ = new Timer();
+    protected bool labelEditDue_ = false;
 
     public EDICListCtl()
     {
@@ -35,9 +39,17 @@ namespace Calrito.EDIC.ConfigCtls
       edicTree_.LabelEdit = true;
       edicTree_.AfterSelect += (sender, e) => OnDeviceTitleChanged();
       edicTree_.MouseDown += EdicTree_MouseDown;
-      edicTree_.NodeMouseDoubleClick += (sender, e) => RequestAction(ConfigBaseCtl.ActionType.CONFIGURE_DEVICE, SelectedEdic, null);
-      edicTree_.BeforeLabelEdit += (sender, e) => e.CancelEdit = !(e.Node.Tag is EDIC);
+      edicTree_.NodeMouseDoubleClick += (sender, e) =>
+      {
+        labelEditTimer_.Stop();
+        RequestAction(ConfigBaseCtl.ActionType.CONFIGURE_DEVICE, SelectedEdic, null);
+      };
+      edicTree_.BeforeLabelEdit += EdicTree_BeforeLabelEdit;
+      edicTree_.Leave += (sender, e) => labelEditTimer_.Stop();
       edicTree_.AfterLabelEdit += EdicTree_AfterLabelEdit;
+
+      labelEditTimer_.Interval = SystemInformation.DoubleClickTime;
+      labelEditTimer_.Tick += LabelEditTimer_Tick;
 
       buttonPan_.Dock = DockStyle.Bottom;
       buttonPan_.Height = 40;
@@ -150,6 +162,27 @@ namespace Calrito.EDIC.ConfigCtls
       {
         edicTree_.SelectedNode = null;
         OnDeviceTitleChanged();
+      }
+    }
+
+    private void EdicTree_BeforeLabelEdit(object sender, NodeLabelEditEventArgs e)
+    {
+      // Only a device's name is edited.
+      e.CancelEdit = !labelEditDue_ || !(e.Node.Tag is EDIC);
+      if (!labelEditDue_)
+      {
+        labelEditTimer_.Start();
+      }
+    }
+
+    private void LabelEditTimer_Tick(object sender, EventArgs e)
+    {
+      labelEditTimer_.Stop();
+      if (null != edicTree_.SelectedNode)
+      {
+        labelEditDue_ = true;
+        edicTree_.SelectedNode.BeginEdit();
+        labelEditDue_ = false;
       }
     }
 
