@@ -1,6 +1,6 @@
 using System;
-using System.Configuration;
 using System.Diagnostics;
+using System.IO;
 using System.Windows.Forms;
 using Calrito.EDIC.ConfigIF;
 using Xunit;
@@ -27,40 +27,44 @@ namespace Calrito.EDIC.ConfigMan.Tests
         [Fact]
         public void FewerSupportedTypesCloseUpFromTheTop()
         {
-            SetSupportedDeviceTypes("EdicUsb, EdicBluetooth, EdicWlan");
+            // The program reads its config file once, so the form is built in a domain of its own
+            // whose config file names three types.
+            TestEnvironment.UseSampleDevices();
+            string configFile = Path.GetTempFileName();
+            File.WriteAllText(configFile, "<configuration><appSettings>" +
+                "<add key=\"SupportedDeviceTypes\" value=\"EdicUsb, EdicBluetooth, EdicWlan\" /></appSettings></configuration>");
+            AppDomain domain = AppDomain.CreateDomain("ThreeTypes", null, new AppDomainSetup()
+            {
+                ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
+                ConfigurationFile = configFile
+            });
             try
             {
-                using (EDICConfigMan form = new EDICConfigMan())
-                {
-                    // Device2pic, hidden, keeps the designer's second slot.
-                    int first = form.Controls.Find("Device1pic", true)[0].Top;
-                    int distance = form.Controls.Find("Device2pic", true)[0].Top - first;
-                    Assert.Equal(first + distance, form.Controls.Find("Device3pic", true)[0].Top);
-                    Assert.Equal(first + 2 * distance, form.Controls.Find("Device4pic", true)[0].Top);
-                    foreach (string hidden in new[] { "Device2pic", "Device5pic", "Device6pic" })
-                    {
-                        Assert.False(form.Controls.Find(hidden, true)[0].Visible);
-                    }
-                }
+                domain.DoCallBack(ReadPictures);
+                bool[] visible = (bool[])domain.GetData("Visible");
+                int[] tops = (int[])domain.GetData("Tops");
+                Assert.Equal(new[] { true, false, true, true, false, false }, visible);
+                // Device2pic, hidden, keeps the designer's second slot.
+                int distance = tops[1] - tops[0];
+                Assert.Equal(tops[0] + distance, tops[2]);
+                Assert.Equal(tops[0] + 2 * distance, tops[3]);
             }
             finally
             {
-                SetSupportedDeviceTypes(null);
+                AppDomain.Unload(domain);
             }
         }
 
-        private static void SetSupportedDeviceTypes(string types)
+        private static void ReadPictures()
         {
-            Configuration config = ConfigurationManager.OpenMappedExeConfiguration(
-                new ExeConfigurationFileMap() { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile }, ConfigurationUserLevel.None);
-            config.AppSettings.Settings.Remove("SupportedDeviceTypes");
-            if (null != types)
+            using (EDICConfigMan form = new EDICConfigMan())
             {
-                config.AppSettings.Settings.Add("SupportedDeviceTypes", types);
+                form.Show();
+                Control[] pictures = Array.ConvertAll(new[] { 1, 2, 3, 4, 5, 6 }, i => form.Controls.Find("Device" + i + "pic", true)[0]);
+                AppDomain.CurrentDomain.SetData("Visible", Array.ConvertAll(pictures, p => p.Visible));
+                AppDomain.CurrentDomain.SetData("Tops", Array.ConvertAll(pictures, p => p.Top));
+                form.Close();
             }
-            config.Save();
-            ConfigurationManager.RefreshSection("appSettings");
-            OptionHandler.Init();
         }
     }
 }
