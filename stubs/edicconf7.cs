@@ -30,7 +30,7 @@ namespace Calrito.EDIC.ConfigIF
 
         public enum DeviceState { online, offline, unreachable, inrange }
 
-        public const int DefaultReconnectIntermediateTime = 2;
+        private const int DefaultReconnectIntermediateTime = 2;
 
         public class Device
         {
@@ -134,12 +134,11 @@ namespace Calrito.EDIC.ConfigIF
         public static uint Delete(string name)
         {
             Device device = ReadDevices().Find(d => d.Name == name);
-            Action<Device, List<Device>> remove = (d, all) => all.Remove(d);
             if (DeviceState.offline == device.State)
             {
                 return OpenContext(name, Status.YES_OFFLINE, null);
             }
-            return OpenContext(name, HostConType.AIRLINK == device.HostConnection ? Status.YES_PRIVILEGE : Status.OK, remove);
+            return OpenContext(name, HostConType.AIRLINK == device.HostConnection ? Status.YES_PRIVILEGE : Status.OK, (d, all) => all.Remove(d));
         }
 
         public static uint ResetToDefaultParams(string name)
