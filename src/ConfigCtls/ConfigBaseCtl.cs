@@ -39,7 +39,8 @@ namespace Calrito.EDIC.ConfigCtls
     protected Task<bool> connectionCheck_ = null;
     protected Stopwatch reconnectTiming_ = new Stopwatch();
     protected TextBox nameTb_ = new TextBox();
-    protected NumericUpDown reconnectTimeNud_ = new NumericUpDown();
+    // A whole number of seconds, 0 or more; typed text counts at once.
+    protected TextBox reconnectTimeTb_ = new TextBox();
     protected Label informationLbl_ = new Label();
 
     public ConfigBaseCtl()
@@ -49,12 +50,11 @@ namespace Calrito.EDIC.ConfigCtls
       Label nameLbl = new Label() { Text = "Device name", Location = new Point(20, 20), AutoSize = true };
       nameTb_.SetBounds(20, 45, 300, 25);
       Label reconnectTimeLbl = new Label() { Text = "Reconnect intermediate time (s)", Location = new Point(20, 85), AutoSize = true };
-      reconnectTimeNud_.SetBounds(20, 110, 100, 25);
-      reconnectTimeNud_.Maximum = 3600;
+      reconnectTimeTb_.SetBounds(20, 110, 100, 25);
       informationLbl_.SetBounds(20, 160, 500, 50);
       nameTb_.TextChanged += (sender, e) => PresentDataChange();
-      reconnectTimeNud_.ValueChanged += (sender, e) => PresentDataChange();
-      Controls.AddRange(new Control[] { nameLbl, nameTb_, reconnectTimeLbl, reconnectTimeNud_, informationLbl_ });
+      reconnectTimeTb_.TextChanged += (sender, e) => PresentDataChange();
+      Controls.AddRange(new Control[] { nameLbl, nameTb_, reconnectTimeLbl, reconnectTimeTb_, informationLbl_ });
 
       // The first check comes a second after it starts, so after the form has prepared its buttons.
       // The checks run while the control is shown.
@@ -76,7 +76,7 @@ namespace Calrito.EDIC.ConfigCtls
     public void RefreshData()
     {
       nameTb_.Text = edic_.Name;
-      reconnectTimeNud_.Value = edic_.HWParameter.ReconnectIntermediateTime;
+      reconnectTimeTb_.Text = edic_.HWParameter.ReconnectIntermediateTime.ToString();
       presentDeviceInformation("", false);
       if (!shutDown_)
       {
@@ -97,7 +97,7 @@ namespace Calrito.EDIC.ConfigCtls
       {
         return false;
       }
-      edic_.HWParameter.ReconnectIntermediateTime = (int)reconnectTimeNud_.Value;
+      edic_.HWParameter.ReconnectIntermediateTime = int.Parse(reconnectTimeTb_.Text);
       return edic_.WriteHWParameter();
     }
 
@@ -158,7 +158,8 @@ namespace Calrito.EDIC.ConfigCtls
     {
       get
       {
-        return 0 < nameTb_.Text.Trim().Length;
+        int reconnectTime;
+        return (0 < nameTb_.Text.Trim().Length) && int.TryParse(reconnectTimeTb_.Text, out reconnectTime) && (0 <= reconnectTime);
       }
     }
 
@@ -168,7 +169,7 @@ namespace Calrito.EDIC.ConfigCtls
       {
         return;
       }
-      bool changed = (nameTb_.Text != edic_.Name) || (reconnectTimeNud_.Value != edic_.HWParameter.ReconnectIntermediateTime);
+      bool changed = (nameTb_.Text != edic_.Name) || (reconnectTimeTb_.Text != edic_.HWParameter.ReconnectIntermediateTime.ToString());
       OnDataChanged(changed, DataValid);
     }
 

@@ -30,6 +30,9 @@ namespace Calrito.EDIC.ConfigCtls
     // that a double click configures the device.
     protected Timer labelEditTimer_ = new Timer();
     protected bool labelEditDue_ = false;
+    // Only a click on the device that was selected before it begins the renaming. Under Mono the
+    // click that gives the tree the focus selects its first node while the button is down.
+    protected TreeNode selectedBeforeClick_ = null;
 
     public EDICListCtl()
     {
@@ -37,7 +40,14 @@ namespace Calrito.EDIC.ConfigCtls
       edicTree_.Font = new Font("Arial", 12F);
       edicTree_.HideSelection = false;
       edicTree_.LabelEdit = true;
-      edicTree_.AfterSelect += (sender, e) => OnDeviceTitleChanged();
+      edicTree_.AfterSelect += (sender, e) =>
+      {
+        if (MouseButtons.None == Control.MouseButtons)
+        {
+          selectedBeforeClick_ = e.Node;
+        }
+        OnDeviceTitleChanged();
+      };
       edicTree_.MouseDown += EdicTree_MouseDown;
       edicTree_.NodeMouseDoubleClick += (sender, e) =>
       {
@@ -57,13 +67,8 @@ namespace Calrito.EDIC.ConfigCtls
       buttonPan_.TabIndex = 0;
       edicTree_.TabIndex = 1;
       AddButton("New Bluetooth device", (sender, e) => RequestAction(ConfigBaseCtl.ActionType.NEW_DEVICE, SelectedEdic, null));
-      AddButton("New WLAN device", (sender, e) =>
-      {
-        if (null != SelectedEdic)
-        {
-          RequestAction(ConfigBaseCtl.ActionType.NEW_DEVICE, SelectedEdic, new HostConnection(null, edicconf7.HostConType.WIRELESS));
-        }
-      });
+      // With none selected, a new device with no host connection yet stands for the one to add.
+      AddButton("New WLAN device", (sender, e) => RequestAction(ConfigBaseCtl.ActionType.NEW_DEVICE, SelectedEdic ?? new EDIC(), new HostConnection(null, edicconf7.HostConType.WIRELESS)));
       AddButton("Configure", (sender, e) => RequestAction(ConfigBaseCtl.ActionType.CONFIGURE_DEVICE, SelectedEdic, null));
       AddButton("Remove", RemoveBtn_Click);
 
@@ -169,7 +174,7 @@ namespace Calrito.EDIC.ConfigCtls
     {
       // Only a device's name is edited.
       e.CancelEdit = !labelEditDue_ || !(e.Node.Tag is EDIC);
-      if (!labelEditDue_)
+      if (!labelEditDue_ && (e.Node == selectedBeforeClick_))
       {
         labelEditTimer_.Start();
       }

@@ -115,7 +115,7 @@ namespace Calrito.EDIC.ConfigMan.Tests
                 DialogAnswers.Close(DialogResult.OK)))
             {
                 form.Show();
-                Select(form, "EDICusb 1");
+                // With none selected.
                 TestEnvironment.Button(form, "New WLAN device").PerformClick();
                 Assert.Equal(4, answers.Captions.Count);
                 Assert.Equal(8, File.ReadAllLines(file).Length);

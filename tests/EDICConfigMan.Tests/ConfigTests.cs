@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using Calrito.EDIC.ConfigCtls;
@@ -15,15 +14,6 @@ namespace Calrito.EDIC.ConfigMan.Tests
             return data.Edics.Find(e => e.Name == name);
         }
 
-        private static void WaitFor(Func<bool> condition, int seconds)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!condition() && (watch.Elapsed < TimeSpan.FromSeconds(seconds)))
-            {
-                Application.DoEvents();
-            }
-        }
-
         [Fact]
         public void EditsEnableApplyWhichWritesThem()
         {
@@ -36,7 +26,9 @@ namespace Calrito.EDIC.ConfigMan.Tests
                 Button apply = TestEnvironment.Button(form, "Apply");
                 Button finish = TestEnvironment.Button(form, "Finish");
                 TextBox name = TestEnvironment.Find<TextBox>(form, t => t.Visible);
+                TextBox time = TestEnvironment.Find<TextBox>(form, t => t.Visible && (t != name));
                 Assert.Equal("EDICusb 1", name.Text);
+                Assert.Equal("0", time.Text);
                 Assert.False(apply.Enabled);
 
                 name.Text = "";
@@ -44,8 +36,13 @@ namespace Calrito.EDIC.ConfigMan.Tests
                 name.Text = "EDICusb 1";
                 Assert.False(apply.Enabled);
                 Assert.True(finish.Enabled);
+                foreach (string invalid in new[] { "abc", "-1", "" })
+                {
+                    time.Text = invalid;
+                    Assert.False(apply.Enabled || finish.Enabled);
+                }
                 name.Text = "EDICusb Bench";
-                TestEnvironment.Find<NumericUpDown>(form).Value = 7;
+                time.Text = "7";
                 Assert.True(apply.Enabled);
 
                 apply.PerformClick();
@@ -66,14 +63,14 @@ namespace Calrito.EDIC.ConfigMan.Tests
                 Button reset = TestEnvironment.Button(form, "Reset to Default");
                 TestEnvironment.Find<TreeView>(form).SelectedNode = TestEnvironment.Node(form, "EDICpci 1");
                 TestEnvironment.Button(form, "Configure").PerformClick();
-                WaitFor(() => reset.Enabled, 2);
+                TestEnvironment.WaitFor(() => reset.Enabled, 2);
                 Assert.False(reset.Enabled);
 
                 TestEnvironment.Button(form, "Cancel").PerformClick();
                 TestEnvironment.Find<TreeView>(form).SelectedNode = TestEnvironment.Node(form, "EDICusb 1");
                 TestEnvironment.Button(form, "Configure").PerformClick();
                 Assert.False(reset.Enabled);
-                WaitFor(() => reset.Enabled, 5);
+                TestEnvironment.WaitFor(() => reset.Enabled, 5);
                 Assert.True(reset.Enabled);
                 form.Close();
             }

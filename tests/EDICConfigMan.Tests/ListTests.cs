@@ -43,6 +43,16 @@ namespace Calrito.EDIC.ConfigMan.Tests
                 form.Show();
                 TreeView tree = TestEnvironment.Find<TreeView>(form);
                 TreeNode node = TestEnvironment.Node(form, "EDICusb 1");
+                tree.SelectedNode = node;
+                // What the tree does on a click on a device: only one selected before the click
+                // opens its rename box, after the double-click time.
+                TestEnvironment.Node(form, "EDICblue 1").BeginEdit();
+                TestEnvironment.WaitFor(() => node.IsEditing, 2);
+                Assert.False(node.IsEditing);
+                node.BeginEdit();
+                TestEnvironment.WaitFor(() => node.IsEditing, 2);
+                Assert.True(node.IsEditing);
+                node.EndEdit(true);
                 // What the tree does when the user ends editing the node's label.
                 typeof(TreeView).GetMethod("OnAfterLabelEdit", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(tree, new object[] { new NodeLabelEditEventArgs(node, "EDICusb Bench") });
@@ -66,7 +76,6 @@ namespace Calrito.EDIC.ConfigMan.Tests
             TreeView tree = TestEnvironment.Find<TreeView>(list);
 
             TestEnvironment.Button(list, "New WLAN device").PerformClick();
-            Assert.Empty(requests);
             tree.SelectedNode = TestEnvironment.Node(list, "AIRLINK");
             TestEnvironment.Button(list, "Remove").PerformClick();
             tree.SelectedNode = TestEnvironment.Node(list, "EDICusb 1");
@@ -74,15 +83,19 @@ namespace Calrito.EDIC.ConfigMan.Tests
             TestEnvironment.Button(list, "New WLAN device").PerformClick();
             TestEnvironment.Button(list, "Configure").PerformClick();
 
-            Assert.Equal(ConfigBaseCtl.ActionType.REMOVE_DEVICE, requests[0].Action);
-            Assert.Null(requests[0].Edic);
-            Assert.Equal(edicconf7.HostConType.AIRLINK, requests[0].HostConnection.ConnectionType);
-            Assert.Equal("EDICusb 1", requests[1].Edic.Name);
-            Assert.Null(requests[1].HostConnection);
-            Assert.Equal(ConfigBaseCtl.ActionType.NEW_DEVICE, requests[2].Action);
-            Assert.Equal(edicconf7.HostConType.WIRELESS, requests[2].HostConnection.ConnectionType);
-            Assert.Equal(ConfigBaseCtl.ActionType.CONFIGURE_DEVICE, requests[3].Action);
+            // With none selected, New WLAN device asks for a new device with no connection yet.
+            Assert.Equal(ConfigBaseCtl.ActionType.NEW_DEVICE, requests[0].Action);
+            Assert.Null(requests[0].Edic.ActiveHostConnection);
+            Assert.Equal(edicconf7.HostConType.WIRELESS, requests[0].HostConnection.ConnectionType);
+            Assert.Equal(ConfigBaseCtl.ActionType.REMOVE_DEVICE, requests[1].Action);
+            Assert.Null(requests[1].Edic);
+            Assert.Equal(edicconf7.HostConType.AIRLINK, requests[1].HostConnection.ConnectionType);
+            Assert.Equal("EDICusb 1", requests[2].Edic.Name);
+            Assert.Null(requests[2].HostConnection);
             Assert.Equal("EDICusb 1", requests[3].Edic.Name);
+            Assert.Equal(edicconf7.HostConType.WIRELESS, requests[3].HostConnection.ConnectionType);
+            Assert.Equal(ConfigBaseCtl.ActionType.CONFIGURE_DEVICE, requests[4].Action);
+            Assert.Equal("EDICusb 1", requests[4].Edic.Name);
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -32,6 +33,15 @@ namespace Calrito.EDIC.ConfigMan.Tests
             File.WriteAllLines(path, SampleDevices);
             Environment.SetEnvironmentVariable("EDICCONF7_DEVICES", path);
             return path;
+        }
+
+        public static void WaitFor(Func<bool> condition, int seconds)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!condition() && (watch.Elapsed < TimeSpan.FromSeconds(seconds)))
+            {
+                Application.DoEvents();
+            }
         }
 
         public static T Find<T>(Control parent, Func<T, bool> match) where T : Control
