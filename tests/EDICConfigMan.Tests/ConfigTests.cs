@@ -54,6 +54,33 @@ namespace Calrito.EDIC.ConfigMan.Tests
         }
 
         [Fact]
+        public void FinishWritesTheEditsCancelWritesNothingAndCloseEndsTheProgram()
+        {
+            string file = TestEnvironment.UseSampleDevices();
+            using (EDICConfigMan form = new EDICConfigMan())
+            {
+                form.Show();
+                EDICListCtl list = TestEnvironment.Find<EDICListCtl>(form);
+                TestEnvironment.Find<TreeView>(form).SelectedNode = TestEnvironment.Node(form, "EDICusb 1");
+                TestEnvironment.Button(form, "Configure").PerformClick();
+                TestEnvironment.Find<TextBox>(form, t => t.Visible).Text = "EDICusb Bench";
+                TestEnvironment.Button(form, "Finish").PerformClick();
+                Assert.Contains("EDICusb Bench;EdicUsb;USB;online;0", File.ReadAllLines(file));
+                Assert.True(list.Visible);
+
+                string[] written = File.ReadAllLines(file);
+                TestEnvironment.Button(form, "Configure").PerformClick();
+                TestEnvironment.Find<TextBox>(form, t => t.Visible).Text = "EDICusb Lab";
+                TestEnvironment.Button(form, "Cancel").PerformClick();
+                Assert.Equal(written, File.ReadAllLines(file));
+                Assert.True(list.Visible);
+
+                TestEnvironment.Button(form, "Close").PerformClick();
+                Assert.True(form.IsDisposed);
+            }
+        }
+
+        [Fact]
         public void ResetIsEnabledOnlyForAConnectedDevice()
         {
             TestEnvironment.UseSampleDevices();

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Calrito.EDIC.ConfigIF;
 using Xunit;
@@ -20,6 +21,27 @@ namespace Calrito.EDIC.ConfigMan.Tests
                 Assert.Equal("Calrito EDIC Configuration Manager - Driver Package V" + version, form.Text);
                 Assert.Equal(5, TestEnvironment.Find<TreeView>(form).Nodes.Count);
                 Assert.Equal("PCI", TestEnvironment.Node(form, "EDICpci 1").Nodes[0].Text);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ClickOnAPictureHighlightsItsTypeAndASecondClickClearsIt()
+        {
+            TestEnvironment.UseSampleDevices();
+            using (EDICConfigMan form = new EDICConfigMan())
+            {
+                form.Show();
+                PictureBox[] pictures = Array.ConvertAll(new[] { 1, 2, 3, 4, 5, 6 }, i => (PictureBox)form.Controls.Find("Device" + i + "pic", true)[0]);
+                MethodInfo click = typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
+                click.Invoke(pictures[2], new object[] { EventArgs.Empty });
+                foreach (PictureBox picture in pictures)
+                {
+                    ImageInformation info = (ImageInformation)picture.Tag;
+                    Assert.Same((picture == pictures[2]) ? info.StandardImage : info.GrayedImage, picture.Image);
+                }
+                click.Invoke(pictures[2], new object[] { EventArgs.Empty });
+                Assert.All(pictures, p => Assert.Same(((ImageInformation)p.Tag).StandardImage, p.Image));
                 form.Close();
             }
         }
