@@ -32,7 +32,7 @@ namespace Calrito.EDIC.ConfigMan.Tests
             using (EDICConfigMan form = new EDICConfigMan())
             {
                 form.Show();
-                PictureBox[] pictures = Array.ConvertAll(new[] { 1, 2, 3, 4, 5, 6 }, i => (PictureBox)form.Controls.Find("Device" + i + "pic", true)[0]);
+                PictureBox[] pictures = Pictures(form);
                 MethodInfo click = typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
                 click.Invoke(pictures[2], new object[] { EventArgs.Empty });
                 foreach (PictureBox picture in pictures)
@@ -77,12 +77,17 @@ namespace Calrito.EDIC.ConfigMan.Tests
             }
         }
 
+        private static PictureBox[] Pictures(Form form)
+        {
+            return Array.ConvertAll(new[] { 1, 2, 3, 4, 5, 6 }, i => (PictureBox)form.Controls.Find("Device" + i + "pic", true)[0]);
+        }
+
         private static void ReadPictures()
         {
             using (EDICConfigMan form = new EDICConfigMan())
             {
                 form.Show();
-                Control[] pictures = Array.ConvertAll(new[] { 1, 2, 3, 4, 5, 6 }, i => form.Controls.Find("Device" + i + "pic", true)[0]);
+                PictureBox[] pictures = Pictures(form);
                 AppDomain.CurrentDomain.SetData("Visible", Array.ConvertAll(pictures, p => p.Visible));
                 AppDomain.CurrentDomain.SetData("Tops", Array.ConvertAll(pictures, p => p.Top));
                 form.Close();
