@@ -342,12 +342,14 @@ namespace Calrito.EDIC.ConfigMan
         {
             uint context = edic.Delete();
             // Steps the delete operation until the context becomes 0. An offline device ends the
-            // loop early. A privilege status only shows the notice and then continues.
+            // loop early and closes the context. A privilege status only shows the notice and
+            // then continues.
             while (context != 0)
             {
                 edicconf7.Status stat = ConfigurationData.GetContinueStatus(context);
                 if (edicconf7.Status.YES_OFFLINE.Equals(stat))
                 {
+                    ConfigurationData.CloseContextHandle(context);
                     break;
                 }
                 if (edicconf7.Status.YES_PRIVILEGE.Equals(stat))

@@ -114,7 +114,7 @@ namespace Calrito.EDIC.ConfigMan
                     {
                         // Plain average of the channels, e.g. (200 + 100 + 30) / 3 = 110.
                         int gray = (c.R + c.G + c.B) / 3;
-                        bmp.SetPixel(x, y, Color.FromArgb(gray, gray, gray));
+                        bmp.SetPixel(x, y, Color.FromArgb(c.A, gray, gray, gray));
                     }
                 }
             }
