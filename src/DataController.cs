@@ -35,7 +35,7 @@ namespace Calrito.EDIC.ConfigMan
         
         public ConfigurationData ConfigurationData = null;
 
-        protected Form addWizzard_ = null;
+        protected Form addWizard_ = null;
         public EDIC SelectedEdic = null;
         
         #endregion       
@@ -159,10 +159,10 @@ namespace Calrito.EDIC.ConfigMan
             {
                 if (disposing)
                 {
-                    if (null != addWizzard_)
+                    if (null != addWizard_)
                     {
-                        addWizzard_.Dispose();
-                        addWizzard_ = null;
+                        addWizard_.Dispose();
+                        addWizard_ = null;
                     }
                 }
                 ConfigurationData.Dispose();

@@ -120,11 +120,11 @@ namespace Calrito.EDIC.ConfigMan
 
       // Hidden pictures are shifted aside and dropped from deviceImages_, so presentation and
       // paint loops no longer touch them.
-      foreach (PictureBox usused in unusedPics)
+      foreach (PictureBox unusedPic in unusedPics)
       {
-        usused.Visible = false;
-        usused.Left = usused.Left + 500;
-        deviceImages_.Remove(usused);
+        unusedPic.Visible = false;
+        unusedPic.Left = unusedPic.Left + 500;
+        deviceImages_.Remove(unusedPic);
       }
 
       //this code assumes that the visible PictureBoxes are stacked on top of each other
@@ -271,7 +271,7 @@ namespace Calrito.EDIC.ConfigMan
 
             if (SelectedImageWithSizedPresentationEnabled)
             {
-              Rectangle targetRect = info.GetScaledRect(ImageInformation.BackgroundRation);
+              Rectangle targetRect = info.GetScaledRect(ImageInformation.BackgroundRatio);
 
               pb.Size = targetRect.Size;
               pb.Location = targetRect.Location;
@@ -615,7 +615,7 @@ namespace Calrito.EDIC.ConfigMan
       int standardGap = CancelCloseBtn.Left - FinishBtn.Left - FinishBtn.Width;
       // Space left on each side of Cancel within the right-hand panel's width. With width 698,
       // Panel2 left 574 and Cancel width 96: (698 - 574 - 96) / 2 = 14.
-      int panelDistrubitionSum = (ClientRectangle.Width - VerticalLayoutSc.Panel2.Left - CancelCloseBtn.Width) / 2;
+      int panelDistributionSum = (ClientRectangle.Width - VerticalLayoutSc.Panel2.Left - CancelCloseBtn.Width) / 2;
       int x = statusStrip1.Width;
       // Centers all buttons vertically on the status strip using ResetBtn's height; all buttons
       // are 40 high. With strip top 467 and height 55: 467 + 7 = 474.
@@ -623,7 +623,7 @@ namespace Calrito.EDIC.ConfigMan
 
       // Buttons are laid out right to left from Cancel. Continuing the example: Cancel 698 - 14 -
       // 96 = 588, Finish 486, Apply 384, Reset 384 - 6 - 170 = 208.
-      CancelCloseBtn.Location = new Point(x - panelDistrubitionSum - CancelCloseBtn.Width, y);
+      CancelCloseBtn.Location = new Point(x - panelDistributionSum - CancelCloseBtn.Width, y);
       FinishBtn.Location = new Point(CancelCloseBtn.Left - standardGap - FinishBtn.Width, y);
       ApplyBtn.Location = new Point(FinishBtn.Left - standardGap - ApplyBtn.Width, y);
       ResetBtn.Location = new Point(ApplyBtn.Left - standardGap - ResetBtn.Width, y);

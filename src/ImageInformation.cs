@@ -6,7 +6,7 @@ namespace Calrito.EDIC.ConfigMan
     internal class ImageInformation
     {
         public static readonly float SelectRatio = 1.5f;
-        public static readonly float BackgroundRation = 0.7f;
+        public static readonly float BackgroundRatio = 0.7f;
 
         public bool Active;
         public Rectangle BaseRectangle;
@@ -121,7 +121,7 @@ namespace Calrito.EDIC.ConfigMan
             return bmp;
         }
 
-        internal int GetScaledHeigthFromWidth(int Width)
+        internal int GetScaledHeightFromWidth(int Width)
         {
             // Multiplies before dividing so integer division keeps precision; a base rectangle 75
             // wide and 55 high gives 55 * 150 / 75 = 110 for a width of 150. A zero base width
@@ -129,7 +129,7 @@ namespace Calrito.EDIC.ConfigMan
             return BaseRectangle.Height * Width / BaseRectangle.Width;
         }
 
-        internal int GetScaledWidthFromHeigth(int Height)
+        internal int GetScaledWidthFromHeight(int Height)
         {
             // Same rule the other way round; a zero base height throws.
             return BaseRectangle.Width * Height / BaseRectangle.Height;
