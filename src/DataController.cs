@@ -132,8 +132,7 @@ namespace Calrito.EDIC.ConfigMan
        public DataController()
         {            
             // update the infodialog with the driver information
-            string driverInfo = GetDriverPackageVersion(); 
-            driverPackage_ += driverInfo;
+            driverPackage_ += GetDriverPackageVersion();
             
             ConfigurationData = new ConfigurationData();
         }

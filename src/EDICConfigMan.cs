@@ -114,7 +114,7 @@ namespace Calrito.EDIC.ConfigMan
         }
         else
         {
-          (pb.Tag as ImageInformation).BaseRectangle = new Rectangle(pb.Location, pb.Size);
+          info.BaseRectangle = new Rectangle(pb.Location, pb.Size);
         }
       }
 
@@ -149,7 +149,7 @@ namespace Calrito.EDIC.ConfigMan
 
       // The indicator stays hidden until a type is selected. Left 0 lets the bar start at the
       // panel edge; its width is set on selection.
-      IndicatorPic.BackColor = global::Calrito.EDIC.ConfigCtls.CalritoColors.MediumLight;
+      IndicatorPic.BackColor = CalritoColors.MediumLight;
       IndicatorPic.Left = 0;
       IndicatorPic.Visible = false;
     }
@@ -528,8 +528,7 @@ namespace Calrito.EDIC.ConfigMan
       {
         if (control.GetType().Equals(typeof(PictureBox)))
         {
-          int left = ((sender as Panel).Width - control.Width) / 2;
-          control.Left = left;
+          control.Left = ((sender as Panel).Width - control.Width) / 2;
         }
       }
 

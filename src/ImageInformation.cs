@@ -79,8 +79,8 @@ namespace Calrito.EDIC.ConfigMan
             Point p = GetCenter(imageInfo.BaseRectangle);
             // Base 75x55 at (10,20) with ratio 1.5 gives 112x82 around centre (47,47), located at
             // (-9,6).
-            int x = (int)((float)p.X - (float)ret.Width / 2);
-            int y = (int)((float)p.Y - (float)ret.Height / 2);
+            int x = (int)(p.X - (float)ret.Width / 2);
+            int y = (int)(p.Y - (float)ret.Height / 2);
             ret.Location = new Point(x, y);
 
             return ret;
@@ -92,8 +92,8 @@ namespace Calrito.EDIC.ConfigMan
             ret.Height = (int)(this.BaseRectangle.Height * ratio);
 
             Point p = GetCenter(this.BaseRectangle);
-            int x = (int)((float)p.X - (float)ret.Width / 2);
-            int y = (int)((float)p.Y - (float)ret.Height / 2);
+            int x = (int)(p.X - (float)ret.Width / 2);
+            int y = (int)(p.Y - (float)ret.Height / 2);
             ret.Location = new Point(x, y);
 
             return ret;
