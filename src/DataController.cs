@@ -246,9 +246,7 @@ namespace Calrito.EDIC.ConfigMan
                         infoMsg.Present(this.Manager, InformationType.HW_DISCONNECT, Edic);
                         return bResult;
                     }
-                    // The raw status value 0x80000030 is the one this method reports to the user
-                    // as an unreachable network; it is compared as a uint, not as a named status.
-                    if (((uint)stat).Equals(0x80000030))
+                    if (stat.Equals(edicconf7.Status.NETWORK_UNREACHABLE))
                     {
                         infoMsg.Present(this.Manager, InformationType.NETWORKUNREACHABLE, Edic);
                         return bResult;
